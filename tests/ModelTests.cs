@@ -51,12 +51,15 @@ namespace App.Entities.Tests
         [Fact]
         public void Schema_UsesTheMappedNames()
         {
-            Assert.Contains("Singles", Columns("tbl_Tournament"));
-            Assert.Contains("RefereId", Columns("tbl_Tournament"));
-            Assert.Contains("DrawName", Columns("tbl_TourDraw"));
-            Assert.Contains("TourId", Columns("tbl_TourDraw"));
-            Assert.Contains("RoundName", Columns("tbl_Rounds"));
-            Assert.Contains("RoundIndex", Columns("tbl_Rounds"));
+            var tournament = Columns("tbl_Tournament");
+            Assert.Contains("Singles", tournament);
+            Assert.Contains("RefereId", tournament);
+            var draw = Columns("tbl_TourDraw");
+            Assert.Contains("DrawName", draw);
+            Assert.Contains("TourId", draw);
+            var round = Columns("tbl_Rounds");
+            Assert.Contains("RoundName", round);
+            Assert.Contains("RoundIndex", round);
             Assert.Contains("Image_Thumb", Columns("tbl_Images"));
             Assert.Equal(new[] { "NewsCategoriesId", "NewsId" }, Columns("NewsNewsCategory").Order());
         }
