@@ -8,7 +8,7 @@ using Microsoft.EntityFrameworkCore.Metadata.Builders;
 namespace App.Entities
 {
     /// <summary>
-    /// Gallery lives in Equipment.cs; TournamentId is a plain nullable column with no navigation
+    /// A titled set of images; TournamentId is a plain nullable column with no navigation
     /// configured.
     /// </summary>
     [Table("tbl_Gallerys")]
