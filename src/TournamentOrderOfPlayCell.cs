@@ -19,8 +19,8 @@ namespace App.Entities
         public Guid? CourtId { get; set; }
 
         /// <summary>
-        /// Playerone and Playertwo have no explicit mapping to Player_One and Player_Two; the names
-        /// differ, so convention may not pair them.
+        /// Playerone and Playertwo are the keys of Player_One and Player_Two; the names differ, so
+        /// the configuration pairs them.
         /// </summary>
         public Guid? Playerone { get; set; }
 

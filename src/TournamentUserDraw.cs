@@ -26,7 +26,7 @@ namespace App.Entities
         public int Row { get; set; }
 
         /// <summary>
-        /// No fluent mapping here; its link to the score relies on convention.
+        /// Key of the score; the link is mapped in TournamentDrawScoreConfiguration.
         /// </summary>
         public Guid? ScoreId { get; set; }
 
